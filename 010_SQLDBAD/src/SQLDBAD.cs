@@ -1,0 +1,199 @@
+using System;
+using System.IO;
+using System.Security.Principal;
+using System.Threading;
+using System.Reflection;
+using System.Runtime.InteropServices;
+
+namespace SQLDBAD
+{
+public sealed class SQLDbManager:IDisposable
+{
+private Type objType;
+private bool AcceptableRole()
+{
+// checks whether user belongs to Administrators or System Operators
+	WindowsPrincipal user = (WindowsPrincipal) Thread.CurrentPrincipal;
+	// Either role is enough.
+	return (user.IsInRole(WindowsBuiltInRole.Administrator) || user.IsInRole(WindowsBuiltInRole.SystemOperator));
+}
+
+private object server = null;		// reflection object --> late binding to SQLDMO server
+private bool Connected = false;
+private bool disposed = false;
+// constructor
+public SQLDbManager()
+{
+	objType = Type.GetTypeFromProgID("SQLDMO.SqlServer");
+	server = Activator.CreateInstance(objType);
+}
+// construktor
+public SQLDbManager(string servername) : this() { Connect(servername); }
+
+// construktor
+public SQLDbManager(string servername, string username, string password) : this()
+{
+	Connect(servername, username, password);
+}
+
+// connect with Windows authentication
+public void Connect(string serverName)
+{
+
+	// This selects Windows authentication, so empty user and password are passed.
+	objType.InvokeMember("LoginSecure",BindingFlags.SetProperty,null, server, new object[]{true});
+	try
+	{
+		// An open connection is dropped first, so a failed reconnect leaves Connected false.
+		if(Connected) Disconnect();
+		objType.InvokeMember("Connect", BindingFlags.InvokeMethod, null, server, new object[]{serverName,"",""});
+	}
+	catch(TargetInvocationException e)
+	{
+		// Late-bound COM errors arrive wrapped, so the inner exception is passed on to keep the
+		// server's error.
+		throw new ConnectionFailedException("Conection to server failed", e.InnerException);
+	}
+	// This is reached only when Connect returned without throwing.
+	Connected = true;
+}
+
+// connect with SQL server authentication
+public void Connect(string serverName, string userName, string password)
+{
+	// SQL logins are refused before the server object is touched unless the caller is in the
+	// Administrators or System Operators role.
+	if(!AcceptableRole()) throw new ConnectionFailedException("Connection denied");
+	
+	objType.InvokeMember("LoginSecure",BindingFlags.SetProperty,null, server, new object[]{false});
+	try
+	{
+		if(Connected) Disconnect();
+		objType.InvokeMember("Connect", BindingFlags.InvokeMethod, null, server, new object[]{serverName, userName, password});
+	}
+	catch(TargetInvocationException e)
+	{
+		throw new ConnectionFailedException("Conection to server failed", e.InnerException);
+	}
+	Connected=true;
+}
+
+// sever disconnetction
+public void Disconnect()
+{
+	// Returns without action when not connected, so it may be called at any time.
+	if(!Connected) return;
+	objType.InvokeMember("DisConnect", BindingFlags.InvokeMethod, null, server, null);
+	Connected = false;
+}
+private void Close()
+{
+	objType.InvokeMember("Close", BindingFlags.InvokeMethod, null, server, null);
+}
+public void Dispose()
+{ // Cleaning resources
+	// The flag lets Dispose be called more than once while Close runs only once.
+	if(!disposed)
+	{
+		Close();
+		disposed = true;
+	}
+}
+private bool CheckFileExists(string filename, bool throwException)
+{
+	bool result = true;
+
+	if(!File.Exists(filename))
+	{
+		result = false;
+		if(throwException)
+		{
+			FileNotFoundException Fex = new FileNotFoundException("File not exists", filename);
+			throw Fex;
+		}
+	}
+	return result;
+}
+private bool CheckConnection(bool throwException)
+{
+	bool result = true;
+	if(!Connected)
+	{
+		result = false;
+		if(throwException)
+		{
+			AttachDetachFailedException adFex = new AttachDetachFailedException("Not connected");
+			throw adFex;
+		}
+	}
+	return result;
+}
+public void AttachDB(string dbMDFFilePath, string dbLDFFilePath, string dbName)
+{
+	// The connection is checked before the files; a missing file throws FileNotFoundException.
+	CheckConnection(true);
+	CheckFileExists(dbMDFFilePath, true);
+	CheckFileExists(dbLDFFilePath, true);
+
+	// SQL-DMO takes the file list as one string with each path in square brackets, e.g.
+	// "[C:\d\Lab.mdf][C:\d\Lab.ldf]".
+	string filePath = string.Format("[{0}][{1}]",dbMDFFilePath,dbLDFFilePath);
+	try
+	{
+		objType.InvokeMember("AttachDB", BindingFlags.InvokeMethod, null, server, new object[]{dbName, filePath});
+	}
+	catch(ExternalException e)
+	{
+		throw new AttachDetachFailedException("Attachment failed", e);
+	}
+}
+
+public void AttachDB(string dbMDFFilePath, string dbName)
+{
+	CheckConnection(true);
+	try
+	{
+		objType.InvokeMember("AttachDBWithSingleFile", BindingFlags.InvokeMethod, null, server, new object[]{dbName, dbMDFFilePath});
+	}
+	catch(ExternalException e)
+	{
+		throw new AttachDetachFailedException("Attachment failed", e);
+	}
+}
+public string AttachDB (string dbMDFFilePath)
+{
+	// The database name is the file name without folder or extension, so "C:\data\Lab1.mdf"
+	// attaches as "Lab1".
+	string fileName = Path.GetFileNameWithoutExtension(dbMDFFilePath);
+	AttachDB(dbMDFFilePath, fileName);
+	return fileName;
+}
+public void DetachDB(string dbName)
+{
+	CheckConnection(true);
+	try
+	{
+		objType.InvokeMember("DetachDB", BindingFlags.InvokeMethod, null, server, new object[]{dbName, false});
+	}
+	catch(ExternalException e)
+	{
+		throw new AttachDetachFailedException("Detachment failed", e);
+	}
+}
+// PROPERTIES ------------------------------------------------
+public string AssemblyInfo
+{
+	get
+	{
+		object[] Att = Assembly.GetExecutingAssembly().GetCustomAttributes(typeof(AssemblyAuthorAttribute), true);
+		// Relies on the AssemblyAuthor attribute declared in AssemblyInfo.cs.
+		AssemblyAuthorAttribute authorInfo = (AssemblyAuthorAttribute)Att[0];
+		return authorInfo.ToString();
+	}
+}
+}
+public class SQLDMONotInstalled : SystemException
+{
+	public SQLDMONotInstalled() : base("SqlClient or SqlServer not installed on local machine") { }
+}
+}
