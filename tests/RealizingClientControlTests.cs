@@ -23,12 +23,17 @@ namespace Tests
             return control.Controls[name];
         }
 
-        /// <summary>Sets a field's text and raises its Validated event, as leaving the field does.</summary>
+        /// <summary>Raises a field's Validated event, as leaving the field does.</summary>
+        static void Validate(Control field)
+        {
+            typeof(Control).GetMethod("OnValidated", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(field, new object[] { EventArgs.Empty });
+        }
+
         static void Enter(RealizingClientControl control, string name, string text)
         {
             Control field = Field(control, name);
             field.Text = text;
-            typeof(Control).GetMethod("OnValidated", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(field, new object[] { EventArgs.Empty });
+            Validate(field);
         }
 
         [Fact]
@@ -74,7 +79,7 @@ namespace Tests
             Enter(control, "txtNotes", "cash");
             DateTimePicker picker = (DateTimePicker)Field(control, "dtpRealizedDate");
             picker.Value = new DateTime(2020, 3, 4);
-            typeof(Control).GetMethod("OnValidated", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(picker, new object[] { EventArgs.Empty });
+            Validate(picker);
             Assert.Equal("Olga", control.ClientFirstName);
             Assert.Equal("Ivanova", control.ClientLastName);
             Assert.Equal(99.5, control.RealizedSumm);
