@@ -29,7 +29,8 @@ namespace Tests
             {
                 Console.SetOut(output);
                 Environment.CurrentDirectory = dir;
-                Assembly.LoadFrom(Path.Combine(Bin, program + ".exe")).EntryPoint.Invoke(null, new object[] { new string[0] });
+                MethodInfo main = Assembly.LoadFrom(Path.Combine(Bin, program + ".exe")).EntryPoint;
+                main.Invoke(null, main.GetParameters().Length == 0 ? null : new object[] { new string[0] });
             }
             catch (TargetInvocationException e)
             {
