@@ -24,7 +24,7 @@ private bool disposed = false;
 // constructor
 public SQLDbManager()
 {
-	objType = Type.GetTypeFromProgID("SQLDMO.SqlServer");
+	objType = Type.GetType("SQLDMO.SqlServer, SQLDMO") ?? Type.GetTypeFromProgID("SQLDMO.SqlServer");
 	server = Activator.CreateInstance(objType);
 }
 // construktor
@@ -142,9 +142,9 @@ public void AttachDB(string dbMDFFilePath, string dbLDFFilePath, string dbName)
 	{
 		objType.InvokeMember("AttachDB", BindingFlags.InvokeMethod, null, server, new object[]{dbName, filePath});
 	}
-	catch(ExternalException e)
+	catch(TargetInvocationException e) when (e.InnerException is ExternalException)
 	{
-		throw new AttachDetachFailedException("Attachment failed", e);
+		throw new AttachDetachFailedException("Attachment failed", e.InnerException);
 	}
 }
 
@@ -155,9 +155,9 @@ public void AttachDB(string dbMDFFilePath, string dbName)
 	{
 		objType.InvokeMember("AttachDBWithSingleFile", BindingFlags.InvokeMethod, null, server, new object[]{dbName, dbMDFFilePath});
 	}
-	catch(ExternalException e)
+	catch(TargetInvocationException e) when (e.InnerException is ExternalException)
 	{
-		throw new AttachDetachFailedException("Attachment failed", e);
+		throw new AttachDetachFailedException("Attachment failed", e.InnerException);
 	}
 }
 public string AttachDB (string dbMDFFilePath)
@@ -175,9 +175,9 @@ public void DetachDB(string dbName)
 	{
 		objType.InvokeMember("DetachDB", BindingFlags.InvokeMethod, null, server, new object[]{dbName, false});
 	}
-	catch(ExternalException e)
+	catch(TargetInvocationException e) when (e.InnerException is ExternalException)
 	{
-		throw new AttachDetachFailedException("Detachment failed", e);
+		throw new AttachDetachFailedException("Detachment failed", e.InnerException);
 	}
 }
 // PROPERTIES ------------------------------------------------
