@@ -1,0 +1,14 @@
+-- The Manager's catalog AAAAA, as the stand-in makes it on SQLite (shared/DESIGN.md).
+CREATE TABLE clients (clientID INTEGER PRIMARY KEY, fname NVARCHAR(50), lname NVARCHAR(50));
+CREATE TABLE directions (directionID INTEGER PRIMARY KEY, name NVARCHAR(50));
+CREATE TABLE course (courseID INTEGER PRIMARY KEY, name NVARCHAR(50), directionID INTEGER);
+CREATE TABLE GroupStatus (statusID INTEGER PRIMARY KEY, name NVARCHAR(50));
+CREATE TABLE employees (employeeID INTEGER PRIMARY KEY, fname NVARCHAR(50), lname NVARCHAR(50), birthday DATETIME, directionID INTEGER);
+CREATE TABLE groups (groupID INTEGER PRIMARY KEY, name NVARCHAR(50), courseID INTEGER, statusID INTEGER, employeeID INTEGER);
+CREATE TABLE group_clients (ID INTEGER PRIMARY KEY, groupID INTEGER, clientID INTEGER);
+CREATE TABLE payment_type (payment_typeID INTEGER PRIMARY KEY, name NVARCHAR(50));
+CREATE TABLE data (dataID INTEGER PRIMARY KEY, data DATETIME);
+CREATE TABLE income (incomeID INTEGER PRIMARY KEY, clientID INTEGER, payment_typeID INTEGER, dataID INTEGER, summ DECIMAL(18,2));
+CREATE TABLE expenses (expenseID INTEGER PRIMARY KEY, clientID INTEGER, payment_typeID INTEGER, dataID INTEGER, employeeID INTEGER, summ DECIMAL(18,2));
+CREATE TABLE PlanRealization (ID INTEGER PRIMARY KEY, incomeID INTEGER, summ DECIMAL(18,2));
+CREATE TABLE RealizedTable (ID INTEGER PRIMARY KEY, clientID INTEGER, realizedSumm DECIMAL(18,2), realizingDate DATETIME, note NVARCHAR(255));
