@@ -14,7 +14,7 @@ namespace SQLDMO
     {
         private static readonly HashSet<string> attached = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
 
-        private string serverName;
+        private bool connected;
 
         public bool LoginSecure { get; set; }
 
@@ -25,17 +25,17 @@ namespace SQLDMO
                 && !name.Equals("localhost", StringComparison.OrdinalIgnoreCase)
                 && !name.Equals(Environment.MachineName, StringComparison.OrdinalIgnoreCase))
                 throw new COMException("SQL Server does not exist or access denied: " + server);
-            serverName = name;
+            connected = true;
         }
 
         public void DisConnect()
         {
-            serverName = null;
+            connected = false;
         }
 
         public void Close()
         {
-            serverName = null;
+            connected = false;
         }
 
         // files is the list SQL-DMO takes: each path in square brackets, "[a.mdf][a.ldf]".
@@ -74,7 +74,7 @@ namespace SQLDMO
 
         private void RequireConnection()
         {
-            if (serverName == null)
+            if (!connected)
                 throw new COMException("Not connected to a server.");
         }
     }

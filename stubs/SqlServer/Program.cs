@@ -483,10 +483,8 @@ namespace SqlServer
 
         private static byte[] BVarChar(string text)
         {
-            byte[] bytes = Encoding.Unicode.GetBytes(text);
-            byte[] result = new byte[bytes.Length + 1];
-            result[0] = (byte)text.Length;
-            bytes.CopyTo(result, 1);
+            byte[] result = Prefixed(Encoding.Unicode.GetBytes(text));
+            result[0] = (byte)text.Length;                          // B_VARCHAR counts characters
             return result;
         }
 
