@@ -29,7 +29,7 @@ namespace Tests
             typeof(Control).GetMethod("OnValidated", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(field, new object[] { EventArgs.Empty });
         }
 
-        static void Enter(RealizingClientControl control, string name, string text)
+        internal static void Enter(RealizingClientControl control, string name, string text)
         {
             Control field = Field(control, name);
             field.Text = text;

@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Data;
 using System.Data.SqlClient;
+using System.Configuration;
 
 namespace Manager
 {
@@ -12,7 +13,7 @@ namespace Manager
         // Метод возвращающий таблицу с БД при запросе 
         internal DataTable SelectData(string query)
         {
-            string connS = "Initial Catalog=AAAAA;Data Source=localhost;Integrated Security=SSPI;";
+            string connS = ConfigurationManager.AppSettings["ConnectionString"];
             SqlConnection conn = new SqlConnection(connS);
 
             try

@@ -452,5 +452,104 @@ namespace Manager.Forms {
 			this.relationdirectionsemployees = base.Relations["directionsemployees"];
 			this.relationdirectionscourse = base.Relations["directionscourse"];
 		}
+        
+        private void InitClass() {
+            this.DataSetName = "MainDataSet";
+            this.Prefix = "";
+            this.Namespace = "http://tempuri.org/MainDataSet.xsd";
+            this.EnforceConstraints = true;
+            this.tableclients = new clientsDataTable();
+            base.Tables.Add(this.tableclients);
+            this.tablecourse = new courseDataTable();
+            base.Tables.Add(this.tablecourse);
+            this.tabledata = new dataDataTable();
+            base.Tables.Add(this.tabledata);
+            this.tabledirections = new directionsDataTable();
+            base.Tables.Add(this.tabledirections);
+            this.tableemployees = new employeesDataTable();
+            base.Tables.Add(this.tableemployees);
+            this.tableexpenses = new expensesDataTable();
+            base.Tables.Add(this.tableexpenses);
+            this.tablegroup_clients = new group_clientsDataTable();
+            base.Tables.Add(this.tablegroup_clients);
+            this.tablegroups = new groupsDataTable();
+            base.Tables.Add(this.tablegroups);
+            this.tableGroupStatus = new GroupStatusDataTable();
+            base.Tables.Add(this.tableGroupStatus);
+            this.tableincome = new incomeDataTable();
+            base.Tables.Add(this.tableincome);
+            this.tablepayment_type = new payment_typeDataTable();
+            base.Tables.Add(this.tablepayment_type);
+            this.tablePlanRealization = new PlanRealizationDataTable();
+            base.Tables.Add(this.tablePlanRealization);
+            this.tableRealizedTable = new RealizedTableDataTable();
+            base.Tables.Add(this.tableRealizedTable);
+            this.relationclientsRealizedTable = new global::System.Data.DataRelation("clientsRealizedTable", new global::System.Data.DataColumn[] {
+                        this.tableclients.clientIDColumn}, new global::System.Data.DataColumn[] {
+                        this.tableRealizedTable.clientIDColumn}, false);
+            this.Relations.Add(this.relationclientsRealizedTable);
+            this.relationincomePlanRealization = new global::System.Data.DataRelation("incomePlanRealization", new global::System.Data.DataColumn[] {
+                        this.tableincome.incomeIDColumn}, new global::System.Data.DataColumn[] {
+                        this.tablePlanRealization.incomeIDColumn}, false);
+            this.Relations.Add(this.relationincomePlanRealization);
+            this.relationclientsincome = new global::System.Data.DataRelation("clientsincome", new global::System.Data.DataColumn[] {
+                        this.tableclients.clientIDColumn}, new global::System.Data.DataColumn[] {
+                        this.tableincome.clientIDColumn}, false);
+            this.Relations.Add(this.relationclientsincome);
+            this.relationpayment_typeincome = new global::System.Data.DataRelation("payment_typeincome", new global::System.Data.DataColumn[] {
+                        this.tablepayment_type.payment_typeIDColumn}, new global::System.Data.DataColumn[] {
+                        this.tableincome.payment_typeIDColumn}, false);
+            this.Relations.Add(this.relationpayment_typeincome);
+            this.relationdataincome = new global::System.Data.DataRelation("dataincome", new global::System.Data.DataColumn[] {
+                        this.tabledata.dataIDColumn}, new global::System.Data.DataColumn[] {
+                        this.tableincome.dataIDColumn}, false);
+            this.Relations.Add(this.relationdataincome);
+            this.relationGroupStatusgroups = new global::System.Data.DataRelation("GroupStatusgroups", new global::System.Data.DataColumn[] {
+                        this.tableGroupStatus.statusIDColumn}, new global::System.Data.DataColumn[] {
+                        this.tablegroups.statusIDColumn}, false);
+            this.Relations.Add(this.relationGroupStatusgroups);
+            this.relationcoursegroups = new global::System.Data.DataRelation("coursegroups", new global::System.Data.DataColumn[] {
+                        this.tablecourse.courseIDColumn}, new global::System.Data.DataColumn[] {
+                        this.tablegroups.courseIDColumn}, false);
+            this.Relations.Add(this.relationcoursegroups);
+            this.relationclientsgroup_clients = new global::System.Data.DataRelation("clientsgroup_clients", new global::System.Data.DataColumn[] {
+                        this.tableclients.clientIDColumn}, new global::System.Data.DataColumn[] {
+                        this.tablegroup_clients.clientIDColumn}, false);
+            this.Relations.Add(this.relationclientsgroup_clients);
+            this.relationgroupsgroup_clients = new global::System.Data.DataRelation("groupsgroup_clients", new global::System.Data.DataColumn[] {
+                        this.tablegroups.groupIDColumn}, new global::System.Data.DataColumn[] {
+                        this.tablegroup_clients.groupIDColumn}, false);
+            this.Relations.Add(this.relationgroupsgroup_clients);
+            this.relationemployeesexpenses = new global::System.Data.DataRelation("employeesexpenses", new global::System.Data.DataColumn[] {
+                        this.tableemployees.employeeIDColumn}, new global::System.Data.DataColumn[] {
+                        this.tableexpenses.employeeIDColumn}, false);
+            this.Relations.Add(this.relationemployeesexpenses);
+            this.relationclientsexpenses = new global::System.Data.DataRelation("clientsexpenses", new global::System.Data.DataColumn[] {
+                        this.tableclients.clientIDColumn}, new global::System.Data.DataColumn[] {
+                        this.tableexpenses.clientIDColumn}, false);
+            this.Relations.Add(this.relationclientsexpenses);
+            this.relationpayment_typeexpenses = new global::System.Data.DataRelation("payment_typeexpenses", new global::System.Data.DataColumn[] {
+                        this.tablepayment_type.payment_typeIDColumn}, new global::System.Data.DataColumn[] {
+                        this.tableexpenses.payment_typeIDColumn}, false);
+            this.Relations.Add(this.relationpayment_typeexpenses);
+            this.relationdataexpenses = new global::System.Data.DataRelation("dataexpenses", new global::System.Data.DataColumn[] {
+                        this.tabledata.dataIDColumn}, new global::System.Data.DataColumn[] {
+                        this.tableexpenses.dataIDColumn}, false);
+            this.Relations.Add(this.relationdataexpenses);
+            this.relationdirectionsemployees = new global::System.Data.DataRelation("directionsemployees", new global::System.Data.DataColumn[] {
+                        this.tabledirections.directionIDColumn}, new global::System.Data.DataColumn[] {
+                        this.tableemployees.directionIDColumn}, false);
+            this.Relations.Add(this.relationdirectionsemployees);
+            this.relationdirectionscourse = new global::System.Data.DataRelation("directionscourse", new global::System.Data.DataColumn[] {
+                        this.tabledirections.directionIDColumn}, new global::System.Data.DataColumn[] {
+                        this.tablecourse.directionIDColumn}, false);
+            this.Relations.Add(this.relationdirectionscourse);
+        }
+        
+        private void SchemaChanged(object sender, global::System.ComponentModel.CollectionChangeEventArgs e) {
+            if ((e.Action == global::System.ComponentModel.CollectionChangeAction.Remove)) {
+                this.InitVars();
+            }
+        }
 	}
 }
