@@ -227,6 +227,37 @@ namespace Tests
         }
     }
 
+    public class ManagerFormsSetTests
+    {
+        [Fact]
+        public void SetHoldsTheRelationsOfInitVars()
+        {
+            Manager.Forms.MainDataSet set = new Manager.Forms.MainDataSet();
+            string[] relations = { "clientsRealizedTable", "incomePlanRealization", "clientsincome", "payment_typeincome",
+                "dataincome", "GroupStatusgroups", "coursegroups", "clientsgroup_clients", "groupsgroup_clients", "employeesexpenses",
+                "clientsexpenses", "payment_typeexpenses", "dataexpenses", "directionsemployees", "directionscourse" };
+            Assert.Equal(relations, set.Relations.Cast<DataRelation>().Select(r => r.RelationName));
+            Assert.All(set.Relations.Cast<DataRelation>(), r => Assert.Equal(r.ParentColumns.Single().ColumnName, r.ChildColumns.Single().ColumnName));
+            Assert.Same(set.RealizedTable.clientIDColumn, set.Relations["clientsRealizedTable"].ChildColumns.Single());
+        }
+
+        [Fact]
+        public void RealizedTableRowChangesReachTheirEvents()
+        {
+            Manager.Forms.MainDataSet.RealizedTableDataTable table = new Manager.Forms.MainDataSet().RealizedTable;
+            List<string> seen = new List<string>();
+            table.az += (s, e) => seen.Add("changed " + e.Action + " " + e.Row.note);
+            table.ba += (s, e) => seen.Add("changing " + e.Action);
+            table.bb += (s, e) => seen.Add("deleted " + e.Action);
+            table.bc += (s, e) => seen.Add("deleting " + e.Action);
+            Manager.Forms.MainDataSet.RealizedTableRow row = table.NewRealizedTableRow();
+            row.note = "n";
+            table.Rows.Add(row);
+            row.Delete();
+            Assert.Equal(new[] { "changing Add", "changed Add n", "deleting Delete", "deleted Delete" }, seen);
+        }
+    }
+
     public class ManagerDialogTests
     {
         [Fact]
