@@ -287,22 +287,6 @@ namespace Manager.Forms {
                 }
             }
             
-            public global::System.Data.DataColumn fnameColumn {
-                get {
-                    return this.columnfname;
-                }
-            }
-            
-            public global::System.Data.DataColumn lnameColumn {
-                get {
-                    return this.columnlname;
-                }
-            }
-            
-            public clientsRow NewclientsRow() {
-                return ((clientsRow)(this.NewRow()));
-            }
-            
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
                 return new clientsRow(builder);
             }
@@ -1189,39 +1173,8 @@ namespace Manager.Forms {
         [global::System.Diagnostics.DebuggerStepThrough()]
         public class clientsRow : global::System.Data.DataRow {
             
-            private clientsDataTable tableclients;
-            
             internal clientsRow(global::System.Data.DataRowBuilder rb) : 
                     base(rb) {
-                this.tableclients = ((clientsDataTable)(this.Table));
-            }
-            
-            public string fname {
-                get {
-                    try {
-                        return ((string)(this[this.tableclients.fnameColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("Cannot get value because it is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableclients.fnameColumn] = value;
-                }
-            }
-            
-            public string lname {
-                get {
-                    try {
-                        return ((string)(this[this.tableclients.lnameColumn]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("Cannot get value because it is DBNull.", e);
-                    }
-                }
-                set {
-                    this[this.tableclients.lnameColumn] = value;
-                }
             }
         }
         
