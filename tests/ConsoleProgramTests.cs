@@ -21,23 +21,24 @@ namespace Tests
         }
 
         [Fact]
-        public void BinaryReadWriteCopiesMusicCutAtOneMillionBytes()
+        public void BinaryReadWriteCopiesTheWholeMusicFile()
         {
             string dir = Programs.NewFolder();
             byte[] music = new byte[1200000];
             new Random(1).NextBytes(music);
             File.WriteAllBytes(Path.Combine(dir, "music.mp3"), music);
             Programs.Run("BinaryReadWrite", dir);
-            Assert.Equal(music.Take(1000000).ToArray(), File.ReadAllBytes(Path.Combine(dir, "newmusic.mp3")));
+            Assert.Equal(music, File.ReadAllBytes(Path.Combine(dir, "newmusic.mp3")));
         }
 
         [Fact]
-        public void BinaryReadWriteLeavesAnExistingCopyAlone()
+        public void BinaryReadWriteSaysWhyItCopiesNothing()
         {
             string dir = Programs.NewFolder();
+            Assert.Contains("music.mp3", Programs.Run("BinaryReadWrite", dir));
             File.WriteAllText(Path.Combine(dir, "music.mp3"), "new music");
             File.WriteAllText(Path.Combine(dir, "newmusic.mp3"), "old copy");
-            Assert.Throws<IOException>(() => Programs.Run("BinaryReadWrite", dir));
+            Assert.Contains("newmusic.mp3", Programs.Run("BinaryReadWrite", dir));
             Assert.Equal("old copy", File.ReadAllText(Path.Combine(dir, "newmusic.mp3")));
         }
 
@@ -94,14 +95,18 @@ namespace Tests
         }
 
         [Fact]
-        public void FileStreamPrintsFileThenAppendsUtf16Line()
+        public void FileStreamPrintsFileThenAppendsALineInItsEncoding()
         {
-            string dir = Programs.NewFolder();
-            File.WriteAllText(Path.Combine(dir, "1.txt"), "first line\n");
+            string dir = Programs.NewFolder(), file = Path.Combine(dir, "1.txt");
+            File.WriteAllText(file, "first line\n");
             string output = Programs.Run("FileStream", dir);
-            Assert.StartsWith("first line\n" + Environment.NewLine + "first line\n", output);
-            byte[] expected = Encoding.UTF8.GetBytes("first line\n").Concat(Encoding.Unicode.GetBytes("Добавляем текст")).ToArray();
-            Assert.Equal(expected, File.ReadAllBytes(Path.Combine(dir, "1.txt")));
+            Assert.Equal("first line\n" + Environment.NewLine + "first line\nДобавляем текст" + Environment.NewLine, output);
+            Assert.Equal(Encoding.UTF8.GetBytes("first line\nДобавляем текст"), File.ReadAllBytes(file));
+
+            // A UTF-16 file gets UTF-16.
+            File.WriteAllText(file, "первая\n", Encoding.Unicode);
+            Programs.Run("FileStream", dir);
+            Assert.Equal(Encoding.Unicode.GetPreamble().Concat(Encoding.Unicode.GetBytes("первая\nДобавляем текст")), File.ReadAllBytes(file));
         }
     }
 }

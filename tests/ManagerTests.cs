@@ -277,7 +277,8 @@ namespace Tests
         [Fact]
         public void FlashAttachesAndDetachesTheSelectedMdf()
         {
-            string mdf = Path.Combine(Programs.NewFolder(), "flash" + Guid.NewGuid().ToString("N") + ".mdf");
+            // A dot in the name too: detach takes the name that attach gave.
+            string mdf = Path.Combine(Programs.NewFolder(), "flash." + Guid.NewGuid().ToString("N") + ".mdf");
             File.WriteAllText(mdf, "data");
             frmFlash flash = new frmFlash();
             flash.Show();

@@ -88,6 +88,10 @@ namespace Tests
 
             Enter(control, "txtRealizingSumm", "");
             Assert.Equal(0.0, control.RealizedSumm);
+            // Text that is not a number is no amount either.
+            Enter(control, "txtRealizingSumm", 99.5.ToString());
+            Enter(control, "txtRealizingSumm", "abc");
+            Assert.Equal(0.0, control.RealizedSumm);
         }
     }
 }

@@ -51,6 +51,7 @@ namespace Tests
             Assert.Equal(ldf + "x", Assert.Throws<FileNotFoundException>(() => manager.AttachDB(mdf, ldf + "x", "Lab")).FileName);
             string name = manager.AttachDB(mdf);
             Assert.Equal("Attachment failed", Assert.Throws<AttachDetachFailedException>(() => manager.AttachDB(mdf, ldf, name)).Message);
+            Assert.IsType<COMException>(Assert.Throws<AttachDetachFailedException>(() => manager.AttachDB(mdf, name)).InnerException);
             manager.DetachDB(name);
         }
 
@@ -68,6 +69,9 @@ namespace Tests
             try
             {
                 Thread.CurrentPrincipal = new WindowsPrincipal(new WindowsIdentity("root"));
+                new SQLDbManager(".", "sa", "secret").Disconnect();
+                // The default policy's principal: the process's account (root here) decides.
+                Thread.CurrentPrincipal = new GenericPrincipal(new GenericIdentity(""), new string[0]);
                 new SQLDbManager(".", "sa", "secret").Disconnect();
                 Thread.CurrentPrincipal = new WindowsPrincipal(new WindowsIdentity("nobody"));
                 Assert.Equal("Connection denied", Assert.Throws<ConnectionFailedException>(() => new SQLDbManager(".", "sa", "secret")).Message);

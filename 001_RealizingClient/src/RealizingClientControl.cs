@@ -68,7 +68,7 @@ namespace RealizingClient
             this.clientFirstName = clientRow["fname"].ToString();
             this.txtClientLastName.Text = clientRow["lname"].ToString();
             this.clientLastName = clientRow["lname"].ToString();
-            // Formatted with the current culture, the same one Double.Parse reads back in
+            // Formatted with the current culture, the same one Double.TryParse reads back in
             // txtRealizingSumm_Validated.
             this.txtRealizingSumm.Text = realizedSumm.ToString();
             this.realizedSumm = realizedSumm;
@@ -218,12 +218,11 @@ namespace RealizingClient
 
         private void txtRealizingSumm_Validated(object sender, System.EventArgs e)
         {
-            // Empty text means 0.0. Other text goes through Double.Parse, which throws on
-            // non-numeric input and leaves the previous amount.
+            // Empty text means 0.0, and so does text that is not a number.
             if(this.txtRealizingSumm.Text == "")
                 this.realizedSumm = 0.0;
             else
-                this.realizedSumm = Double.Parse(this.txtRealizingSumm.Text);
+                Double.TryParse(this.txtRealizingSumm.Text, out this.realizedSumm);
         }
 
         private void dtpRealizedDate_Validated(object sender, System.EventArgs e)

@@ -23,14 +23,13 @@ namespace BinaryReadWrite
                 BinaryReader binReader = new BinaryReader(fileOne);
 
                 /*
-                 * Read up to 1000000 bytes from the file into a byte array.
+                 * Read the whole file into a byte array.
                  */
-                byte [] byteArray = binReader.ReadBytes(1000000);
-                // Closing the reader also closes fileOne. A file longer than 1000000 bytes yields
-                // a copy cut to that length.
+                byte [] byteArray = binReader.ReadBytes((int)fileOne.Length);
+                // Closing the reader also closes fileOne.
                 binReader.Close();
                 // CreateNew throws IOException when newmusic.mp3 already exists, so an earlier
-                // copy is never overwritten.
+                // copy is never overwritten; the catch below prints why.
                 FileStream fileTwo = new FileStream("newmusic.mp3", FileMode.CreateNew, FileAccess.Write);
                
                 /*
@@ -47,7 +46,7 @@ namespace BinaryReadWrite
                 // may stay incomplete.
                 binWriter.Close();
             }
-            catch( System.Security.SecurityException e )   {
+            catch( Exception e ) when ( e is System.Security.SecurityException || e is IOException )   {
             Console.WriteLine( e.Message );
         }
         }

@@ -116,11 +116,10 @@ namespace Manager
         // Проверка логина
         private void CheckLogin()
         {
+            Visible = false;
+            frmHeadBand fh = new frmHeadBand();
             try
             {
-
-                Visible = false;
-                frmHeadBand fh = new frmHeadBand();
                 fh.Show();
                 fh.Cursor = Cursors.WaitCursor;
                 fh.label1.Text = "Checking...";
@@ -146,9 +145,9 @@ namespace Manager
 
                 if (windIdentity.Name.ToLower() != dr.Username.ToLower())
                 {
+                    // The roles below are the session's: a name typed for another account gets none.
                 }
-
-                if (windPrincipal.IsInRole(@"SomeDomain\ChiefManagers"))
+                else if (windPrincipal.IsInRole(@"SomeDomain\ChiefManagers"))
                     ug = UserGroup.ChiefManagers;
                 else if (windPrincipal.IsInRole(@"SomeDomain\PManagers"))
                     ug = UserGroup.PManagers;
@@ -156,13 +155,17 @@ namespace Manager
                     ug = UserGroup.Recipients;
 
                 OpenMainForm(ug, fh.label1);
-
+            }
+            catch (Exception err)
+            {
+                MessageBox.Show(err.Message, err.Source);
+                Visible = true;
+            }
+            finally
+            {
                 fh.Dispose();
             }
-            catch (Exception)
-            {
-            }
-            
+
         }
 
         // Инициализиация диалогового окна "Authorization"

@@ -92,7 +92,7 @@ namespace Manager
 		{
 			try
 			{
-				string s = tn.FullPath;
+				string s = tn.FullPath+@"\";
 				DirectoryInfo directoryAsDir = new DirectoryInfo (s);
 				FileInfo[] fileAsArray=directoryAsDir.GetFiles();
 				foreach (FileInfo fi in fileAsArray)
@@ -256,6 +256,7 @@ namespace Manager
 			catch(Exception err)
 			{
 				MessageBox.Show(err.Message,err.Source);
+				sm.Disconnect();
 			}
 		}
 		private void btnDetachDB_Click(object sender, System.EventArgs e)
@@ -264,10 +265,9 @@ namespace Manager
 			try
 			{
 				FileInfo fi=new FileInfo(nodeName);
-				// The database name is the file name before its first dot: "Sales.mdf" gives
-				// "Sales". With no dot, IndexOf returns -1 and Remove throws, which is caught
-				// below.
-				string s=fi.Name.Remove(fi.Name.IndexOf(@"."),fi.Name.Length-fi.Name.IndexOf("."));
+				// The database name is the file name without its extension, the name that
+				// AttachDB(path) gave it: "Sales.2024.mdf" gives "Sales.2024".
+				string s=Path.GetFileNameWithoutExtension(fi.Name);
 				sm.Connect(".");
 				sm.DetachDB(s);
 				sm.Disconnect();
@@ -276,6 +276,7 @@ namespace Manager
 			catch(Exception err)
 			{
 				MessageBox.Show(err.Message,err.Source);
+				sm.Disconnect();
 			}
 
 		}

@@ -13,7 +13,9 @@ private Type objType;
 private bool AcceptableRole()
 {
 // checks whether user belongs to Administrators or System Operators
-	WindowsPrincipal user = (WindowsPrincipal) Thread.CurrentPrincipal;
+	// Under the default principal policy the thread's principal is not a Windows one: then the
+	// process's Windows account is the user.
+	WindowsPrincipal user = Thread.CurrentPrincipal as WindowsPrincipal ?? new WindowsPrincipal(WindowsIdentity.GetCurrent());
 	// Either role is enough.
 	return (user.IsInRole(WindowsBuiltInRole.Administrator) || user.IsInRole(WindowsBuiltInRole.SystemOperator));
 }

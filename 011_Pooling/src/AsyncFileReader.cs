@@ -14,6 +14,7 @@ namespace Pooling
     // No callback or state; the loop below detects completion by polling IsCompleted.
     IAsyncResult res = fStream.BeginRead(buffer, 0, buffer.Length, null, null);
     while (res.IsCompleted == false) Console.Write("Процесс идет");
+    fStream.Close();
     Console.WriteLine();
     string str= System.Text.Encoding.Default.GetString(buffer);
     Console.Write(str);

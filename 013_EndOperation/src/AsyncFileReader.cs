@@ -19,6 +19,7 @@ namespace EndOperation
             }
             // Blocks until the background read finishes; bt is not complete before this returns.
             fs.EndRead(_iar);
+            fs.Close();
 
             Console.Write(Encoding.Default.GetString(bt));
         }

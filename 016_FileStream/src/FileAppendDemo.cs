@@ -14,12 +14,14 @@ namespace FileStream
 		{
 			StreamReader f = new StreamReader("1.txt");
 			string s = f.ReadToEnd();
+			// The encoding that the reader found (UTF-8 unless a byte-order mark names another).
+			Encoding encoding = f.CurrentEncoding;
 			// Closing first lets the writer open the same file.
 			f.Close();
 			Console.WriteLine(s);
 			
-			// Appends UTF-16 text whatever the file's existing encoding.
-			StreamWriter fs = new StreamWriter("1.txt", true, Encoding.Unicode);
+			// Appends in the file's own encoding (UTF-16 for a UTF-16 file), so it reads back whole.
+			StreamWriter fs = new StreamWriter("1.txt", true, encoding);
 			fs.Write("Добавляем текст");
 			fs.Close();
 			f = new StreamReader("1.txt");
