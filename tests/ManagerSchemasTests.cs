@@ -112,10 +112,10 @@ namespace Tests
         {
             MainDataSet set = new MainDataSet();
             List<string> seen = new List<string>();
-            set.RealizedTable.ay += (s, e) => seen.Add("changed " + e.Action + " " + e.Row.note);
-            set.RealizedTable.az += (s, e) => seen.Add("changing " + e.Action);
-            set.RealizedTable.ba += (s, e) => seen.Add("deleted " + e.Action);
-            set.RealizedTable.bb += (s, e) => seen.Add("deleting " + e.Action);
+            set.RealizedTable.RealizedTableRowChanged += (s, e) => seen.Add("changed " + e.Action + " " + e.Row.note);
+            set.RealizedTable.RealizedTableRowChanging += (s, e) => seen.Add("changing " + e.Action);
+            set.RealizedTable.RealizedTableRowDeleted += (s, e) => seen.Add("deleted " + e.Action);
+            set.RealizedTable.RealizedTableRowDeleting += (s, e) => seen.Add("deleting " + e.Action);
             MainDataSet.RealizedTableRow row = set.RealizedTable.NewRealizedTableRow();
             row.note = "n";
             set.RealizedTable.Rows.Add(row);

@@ -246,10 +246,10 @@ namespace Tests
         {
             Manager.Forms.MainDataSet.RealizedTableDataTable table = new Manager.Forms.MainDataSet().RealizedTable;
             List<string> seen = new List<string>();
-            table.az += (s, e) => seen.Add("changed " + e.Action + " " + e.Row.note);
-            table.ba += (s, e) => seen.Add("changing " + e.Action);
-            table.bb += (s, e) => seen.Add("deleted " + e.Action);
-            table.bc += (s, e) => seen.Add("deleting " + e.Action);
+            table.RealizedTableRowChanged += (s, e) => seen.Add("changed " + e.Action + " " + e.Row.note);
+            table.RealizedTableRowChanging += (s, e) => seen.Add("changing " + e.Action);
+            table.RealizedTableRowDeleted += (s, e) => seen.Add("deleted " + e.Action);
+            table.RealizedTableRowDeleting += (s, e) => seen.Add("deleting " + e.Action);
             Manager.Forms.MainDataSet.RealizedTableRow row = table.NewRealizedTableRow();
             row.note = "n";
             table.Rows.Add(row);

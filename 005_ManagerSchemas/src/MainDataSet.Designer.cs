@@ -19,29 +19,29 @@ namespace Manager.Schemas {
             
             protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanged(e);
-                if ((this.ay != null)) {
-                    this.ay(this, new RealizedTableRowChangeEvent(((RealizedTableRow)(e.Row)), e.Action));
+                if ((this.RealizedTableRowChanged != null)) {
+                    this.RealizedTableRowChanged(this, new RealizedTableRowChangeEvent(((RealizedTableRow)(e.Row)), e.Action));
                 }
             }
             
             protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanging(e);
-                if ((this.az != null)) {
-                    this.az(this, new RealizedTableRowChangeEvent(((RealizedTableRow)(e.Row)), e.Action));
+                if ((this.RealizedTableRowChanging != null)) {
+                    this.RealizedTableRowChanging(this, new RealizedTableRowChangeEvent(((RealizedTableRow)(e.Row)), e.Action));
                 }
             }
             
             protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleted(e);
-                if ((this.ba != null)) {
-                    this.ba(this, new RealizedTableRowChangeEvent(((RealizedTableRow)(e.Row)), e.Action));
+                if ((this.RealizedTableRowDeleted != null)) {
+                    this.RealizedTableRowDeleted(this, new RealizedTableRowChangeEvent(((RealizedTableRow)(e.Row)), e.Action));
                 }
             }
             
             protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleting(e);
-                if ((this.bb != null)) {
-                    this.bb(this, new RealizedTableRowChangeEvent(((RealizedTableRow)(e.Row)), e.Action));
+                if ((this.RealizedTableRowDeleting != null)) {
+                    this.RealizedTableRowDeleting(this, new RealizedTableRowChangeEvent(((RealizedTableRow)(e.Row)), e.Action));
                 }
             }
 
@@ -1133,13 +1133,13 @@ namespace Manager.Schemas {
                 }
             }
             
-            public event RealizedTableRowChangeEventHandler ay;
+            public event RealizedTableRowChangeEventHandler RealizedTableRowChanged;
             
-            public event RealizedTableRowChangeEventHandler az;
+            public event RealizedTableRowChangeEventHandler RealizedTableRowChanging;
             
-            public event RealizedTableRowChangeEventHandler ba;
+            public event RealizedTableRowChangeEventHandler RealizedTableRowDeleted;
             
-            public event RealizedTableRowChangeEventHandler bb;
+            public event RealizedTableRowChangeEventHandler RealizedTableRowDeleting;
             
             public virtual global::System.Collections.IEnumerator GetEnumerator() {
                 return this.Rows.GetEnumerator();

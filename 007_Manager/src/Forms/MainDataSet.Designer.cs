@@ -68,29 +68,29 @@ namespace Manager.Forms {
             
             protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanged(e);
-                if ((this.az != null)) {
-                    this.az(this, new RealizedTableRowChangeEvent(((RealizedTableRow)(e.Row)), e.Action));
+                if ((this.RealizedTableRowChanged != null)) {
+                    this.RealizedTableRowChanged(this, new RealizedTableRowChangeEvent(((RealizedTableRow)(e.Row)), e.Action));
                 }
             }
             
             protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanging(e);
-                if ((this.ba != null)) {
-                    this.ba(this, new RealizedTableRowChangeEvent(((RealizedTableRow)(e.Row)), e.Action));
+                if ((this.RealizedTableRowChanging != null)) {
+                    this.RealizedTableRowChanging(this, new RealizedTableRowChangeEvent(((RealizedTableRow)(e.Row)), e.Action));
                 }
             }
             
             protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleted(e);
-                if ((this.bb != null)) {
-                    this.bb(this, new RealizedTableRowChangeEvent(((RealizedTableRow)(e.Row)), e.Action));
+                if ((this.RealizedTableRowDeleted != null)) {
+                    this.RealizedTableRowDeleted(this, new RealizedTableRowChangeEvent(((RealizedTableRow)(e.Row)), e.Action));
                 }
             }
             
             protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleting(e);
-                if ((this.bc != null)) {
-                    this.bc(this, new RealizedTableRowChangeEvent(((RealizedTableRow)(e.Row)), e.Action));
+                if ((this.RealizedTableRowDeleting != null)) {
+                    this.RealizedTableRowDeleting(this, new RealizedTableRowChangeEvent(((RealizedTableRow)(e.Row)), e.Action));
                 }
             }
             
@@ -1146,13 +1146,13 @@ namespace Manager.Forms {
                 }
             }
             
-            public event RealizedTableRowChangeEventHandler az;
+            public event RealizedTableRowChangeEventHandler RealizedTableRowChanged;
             
-            public event RealizedTableRowChangeEventHandler ba;
+            public event RealizedTableRowChangeEventHandler RealizedTableRowChanging;
             
-            public event RealizedTableRowChangeEventHandler bb;
+            public event RealizedTableRowChangeEventHandler RealizedTableRowDeleted;
             
-            public event RealizedTableRowChangeEventHandler bc;
+            public event RealizedTableRowChangeEventHandler RealizedTableRowDeleting;
             
             public virtual global::System.Collections.IEnumerator GetEnumerator() {
                 return this.Rows.GetEnumerator();
