@@ -32,7 +32,7 @@ namespace PrecisionCounter {
 
             // Ticks over ticks per second gives seconds, e.g. 2000000 ticks at 10000000 per second
             // is 0.2.
-            return (float)(finish - _start) / (float)freq;
+            return (float)(finish - _start) / freq;
         }
     }
 }

@@ -60,8 +60,7 @@ namespace Manager
         public override string ToString()
         {
             // Create proper representation of a string for the current object
-            string desc = string.Format("{0} : {1}", userName, groupID.ToString());
-            return desc;
+            return string.Format("{0} : {1}", userName, groupID);
         }
     }
 }

@@ -330,7 +330,7 @@ namespace Manager
             // Вытягиваем логин из текущей учётной записи Windows
             WindowsIdentity wi = WindowsIdentity.GetCurrent();
 
-            txtUserName.Text = wi.Name.ToString();
+            txtUserName.Text = wi.Name;
 
             txtPassword.Focus();
         }

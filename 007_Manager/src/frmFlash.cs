@@ -334,8 +334,8 @@ namespace Manager
 
 		private void txtDBAddress_TextChanged(object sender, System.EventArgs e)
 		{
-			FileInfo dir=new FileInfo(txtDBAddress.Text);
-			if (dir.Extension!=".mdf")
+			FileInfo fi=new FileInfo(txtDBAddress.Text);
+			if (fi.Extension!=".mdf")
 			{
 				btnAttachDB.Enabled=false;
 				btnDetachDB.Enabled=false;

@@ -68,9 +68,7 @@ public sealed class AssemblyAuthorAttribute:Attribute{
         Name = name;
     }
     public override string ToString() {
-        string a = String.Format("Author - {0}; Email - {1}",Name,Email);
-        return a;
-        
+        return String.Format("Author - {0}; Email - {1}",Name,Email);
     }
 	
 }

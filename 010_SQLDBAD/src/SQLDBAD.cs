@@ -110,8 +110,7 @@ private bool CheckFileExists(string filename, bool throwException)
 		result = false;
 		if(throwException)
 		{
-			FileNotFoundException Fex = new FileNotFoundException("File not exists", filename);
-			throw Fex;
+			throw new FileNotFoundException("File not exists", filename);
 		}
 	}
 	return result;
@@ -124,8 +123,7 @@ private bool CheckConnection(bool throwException)
 		result = false;
 		if(throwException)
 		{
-			AttachDetachFailedException adFex = new AttachDetachFailedException("Not connected");
-			throw adFex;
+			throw new AttachDetachFailedException("Not connected");
 		}
 	}
 	return result;
@@ -189,8 +187,7 @@ public string AssemblyInfo
 	{
 		object[] Att = Assembly.GetExecutingAssembly().GetCustomAttributes(typeof(AssemblyAuthorAttribute), true);
 		// Relies on the AssemblyAuthor attribute declared in AssemblyInfo.cs.
-		AssemblyAuthorAttribute authorInfo = (AssemblyAuthorAttribute)Att[0];
-		return authorInfo.ToString();
+		return Att[0].ToString();
 	}
 }
 }
