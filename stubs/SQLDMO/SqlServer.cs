@@ -1,5 +1,5 @@
 // Stand-in for SQL-DMO's COM server "SQLDMO.SqlServer" (SQL Server's management objects), which
-// 010_SQLDBAD drives late-bound. It has only the members that SQLDbManager calls and keeps the
+// SQLDBAD drives late-bound. It has only the members that SQLDbManager calls and keeps the
 // server's list of attached databases for the whole process; every refusal is a COMException.
 using System;
 using System.Collections.Generic;

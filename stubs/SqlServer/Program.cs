@@ -1,4 +1,4 @@
-// Stand-in for Microsoft SQL Server, for the Manager (007), whose System.Data.SqlClient reads the
+// Stand-in for Microsoft SQL Server, for the Manager, whose System.Data.SqlClient reads the
 // catalog AAAAA. It listens on 127.0.0.1 (port 1433 unless a second argument names another) and
 // speaks the part of TDS 7.4 that SqlClient uses for plain queries: PRELOGIN without encryption,
 // LOGIN7 with a SQL login (any login is taken), SQL batches and RPC calls of sp_executesql with

@@ -1,4 +1,4 @@
-/* Stand-in for the two performance-counter calls of Windows' Kernel32.dll that 002_PrecisionCounter
+/* Stand-in for the two performance-counter calls of Windows' Kernel32.dll that PrecisionCounter
    makes; this machine has no Kernel32.dll. The counter is CLOCK_MONOTONIC in nanoseconds. */
 #include <time.h>
 
